@@ -74,9 +74,9 @@ namespace Generator.Tests
         [Fact]
         public void OnlyGeneratedTagsAreSerialized()
         {
-            var tags = typeof(Health).Assembly.GetTypes().SelectMany(type => type.GetFields().Prepend<MemberInfo>(type));
-            Assert.Equal(8, tags.Sum(m => m.GetCustomAttributes<EZAttribute>().Count()));
-            Assert.Equal("DefaultValue EZComponent EZComponent EZData EZServiceData", string.Join(" ", tags.SelectMany(m => m.GetCustomAttributes<EZSerialize>()).Select(tag => tag.GetType().Name).OrderBy(name => name)));
+            var members = typeof(Health).Assembly.GetTypes().SelectMany(type => type.GetFields().Prepend<MemberInfo>(type));
+            Assert.Equal(8, members.Sum(m => m.GetCustomAttributes<EZAttribute>().Count()));
+            Assert.Equal("DefaultValue EZComponent EZComponent EZData EZServiceData", string.Join(" ", members.SelectMany(m => m.GetCustomAttributes<EZSerialize>()).Select(tag => tag.GetType().Name).OrderBy(name => name)));
         }
     }
 }
