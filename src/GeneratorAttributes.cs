@@ -88,7 +88,7 @@ namespace Generator
         public float floatValue;
         public string stringValue;
         public int intValue;
-        public bool boolValue = false;
+        public bool boolValue;
     }
 
     [AttributeUsage(AttributeTargets.Field)]
